@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using System.Text.Json;
+using System.Diagnostics;
+using log4net;
+
+namespace Backend;
+
+public class SpacetopUtils
+{
+    private static readonly ILog _log = LogManager.GetLogger("WinSystemUI");
+
+
+    public static string GetVersion()
+    {
+        // The relative pattern resolves against the process's current working directory, not the
+        // assembly location, so the result depends on how the process was started.
+        string filePath = "..\\..\\..\\Spacetop*.exe";
+        string version = "Not Found";
+        try
+        {
+            string[] files = Directory.GetFiles(Path.GetDirectoryName(filePath), Path.GetFileName(filePath));
+            if (files.Length > 0)
+            {
+                // When several files match, only the first one returned is read, and
+                // ProductVersion may be null.
+                version = FileVersionInfo.GetVersionInfo(files[0]).ProductVersion;
+            }
+            else
+            {
+                _log.Warn("Could not get version info from Spacetop in: '" + Path.GetDirectoryName(filePath) + "'");
+            }
+        }
+        catch (Exception ex)
+        {
+            _log.Info("Error getting version: " + ex.Message);
+        }
+
+        return version;
+    }
+
+}

@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using log4net;
+using NativeServices.Communication;
+using NativeServices.Communication.Pipes;
+using NativeServices.Communication.Pipes.Formatters;
+
+namespace NativeCode;
+
+public class CommunicationService
+{
+    private static readonly ILog _log = LogManager.GetLogger(typeof(CommunicationService));
+    private readonly IClient _client;
+    /// <summary>
+    /// These keys are the type names sent by the host, mapped to local response types so the
+    /// formatter can deserialize replies.
+    /// </summary>
+    private static Dictionary<string, Type> _defaultBindings = new()
+    {
+        { "Spacetop.Core.Communication.Response+SuccessResponse", typeof(Response.SuccessResponse) },
+        { "Spacetop.Core.Communication.Response+SuccessWithPayload", typeof(Response.SuccessWithPayload) },
+        { "Spacetop.Core.Communication.Response+ErrorResponse", typeof(Response.ErrorResponse) },
+    };
+
+    public CommunicationService(string servicePipe, Dictionary<string, Type>? serviceBindings = null)
+    {
+        if (serviceBindings != null)
+        {
+            // The bindings field is static, so extra bindings from one instance stay merged for
+            // every later instance; a duplicate key makes ToDictionary throw.
+            _defaultBindings = _defaultBindings.Concat(serviceBindings).ToDictionary(kvp => kvp.Key, kvp => kvp.Value);
+        }
+
+        _client = new PipeClient(servicePipe, new JsonPipePayloadFormatter(_defaultBindings));
+    }
+
+    /// <summary>
+    /// Send command to Spacetop with callback.
+    /// </summary>
+    public void Send<T>(T payload, Action<Response>? callback = null)
+    {
+        // The send runs on a background task and the method returns at once; the callback runs on
+        // a pool thread and is skipped when sending throws, with the error only logged.
+        Task.Run(async () =>
+        {
+            try
+            {
+                var response = await SendAsync(payload);
+
+                if (response.HasPayload)
+                {
+                    _log.Info($"Got response with payload = {response.GetPayload()}");
+                }
+                else if (response.HasError)
+                {
+                    _log.Warn($"Got Error response = {response.GetErrorMessage()}");
+                }
+                else
+                {
+                    _log.Info("Got sucess response");
+                }
+
+                callback?.Invoke(response);
+            }
+            catch (Exception e)
+            {
+                _log.Warn(e.Message);
+            }
+        });
+    }
+
+    /// <summary>
+    /// Send command to Spacetop.
+    /// </summary>
+    public async Task<Response> SendAsync<T>(T payload)
+    {
+        // Unlike Send, exceptions from the pipe client reach the caller here.
+        var response = await _client.SendToServer(payload);
+        return response;
+    }
+}

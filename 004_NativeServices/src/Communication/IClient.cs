@@ -1,0 +1,7 @@
+namespace NativeServices.Communication
+{
+  public interface IClient
+  {
+    Task<Response> SendToServer<TPayload>(TPayload request);
+  }
+}

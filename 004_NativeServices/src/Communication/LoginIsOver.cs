@@ -1,0 +1,11 @@
+using Newtonsoft.Json;
+
+namespace NativeServices.Communication
+{
+  [Serializable]
+  public class LoginIsOver
+  {
+    [JsonProperty]
+    public bool IsLoginSuccessful { get; set; }
+  }
+}

@@ -1,0 +1,7 @@
+namespace NativeServices.Communication.Pipes
+{
+  public interface IPipe
+  {
+    string PipeName { get; }
+  }
+}

@@ -1,0 +1,11 @@
+namespace WinRT.GenericTypeInstantiations
+{
+    static partial class Windows_Foundation_Collections_IMapView_2_String__object
+    {
+        /// <summary>
+        /// Reading the property runs Init once for this object map view binding.
+        /// </summary>
+        public static bool EnsureInitialized() => Initialized;
+        private static bool Initialized { get; } = Init();
+    }
+}

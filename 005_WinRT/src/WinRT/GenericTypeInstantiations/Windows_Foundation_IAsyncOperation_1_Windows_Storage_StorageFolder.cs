@@ -1,0 +1,17 @@
+namespace WinRT.GenericTypeInstantiations
+{
+    static partial class Windows_Foundation_IAsyncOperation_1_Windows_Storage_StorageFolder
+    {
+        /// <summary>
+        /// Must run before a folder-yielding async operation is consumed.
+        /// </summary>
+        public static bool EnsureInitialized() => Initialized;
+        private static bool Initialized { get; } = Init();
+        unsafe private static bool Init()
+        {
+            // The folder result crosses as a pointer.
+            ABI.Windows.Foundation.IAsyncOperationMethods<Windows.Storage.StorageFolder, nint>.InitRcwHelper(&put_Completed, &get_Completed, &GetResults);
+            return true;
+        }
+    }
+}
