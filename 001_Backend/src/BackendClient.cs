@@ -1,6 +1,6 @@
 using log4net;
 using Microsoft.Win32;
-using SpaceOsAuthentication;
+using static Backend.SpaceOsAuthentication;
 using System;
 using System.Linq;
 using System.Net;

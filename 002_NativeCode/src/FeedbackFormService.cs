@@ -11,7 +11,7 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Threading;
 using System.Threading.Tasks;
-using Backend.SpaceOsAuthentication;
+using static Backend.SpaceOsAuthentication;
 using log4net;
 using log4net.Repository.Hierarchy;
 using NativeServices;
@@ -93,7 +93,7 @@ namespace NativeCode
         public async Task<string> SendFeedback(string feedbackType, string feedback, bool hasAttachment, bool attachImage, string imageContent)
         {
             _log.Info($"SendFeedback called");
-            FeedbackFormErrorCodes feedbackFormErrorCode = FeedbackFormErrorCodes.FeedbackNoSend;
+            FeedbackFormErrorCodes feedbackFormErrorCode = FeedbackFormErrorCodes.SendFailed;
 
             _log.Info($"IsValidAccessToken called");
             bool isValidAccessToken = await IsValidAccessToken();
@@ -109,7 +109,7 @@ namespace NativeCode
             
 
             // Without a valid token nothing is sent, and the caller receives the message for
-            // FeedbackNoSend.
+            // SendFailed.
             if (isValidAccessToken)
             {
                 userProfile = authClient.GetUserProfile();
@@ -151,7 +151,7 @@ namespace NativeCode
                     else
                     {
                         // A timeout cancels the send through HttpClient.Timeout, which surfaces as
-                        // an exception and is mapped to FeedbackNoSend by the general catch.
+                        // an exception and is mapped to SendFailed by the general catch.
                         using var cts = new CancellationTokenSource(TimeSpan.FromSeconds(_feedbackFormSendTimeoutInSeconds));
                         Backend.BackendClient.BackendClientHttpClient.Timeout = TimeSpan.FromSeconds(_feedbackFormSendTimeoutInSeconds);
                         // ResponseHeadersRead returns once the headers arrive, and the body is
@@ -196,19 +196,19 @@ namespace NativeCode
                                         else
                                         {
                                             _log.Info($"Failed to send feedback attachment putRespose: '{putResponse.StatusCode}'");
-                                            feedbackFormErrorCode = FeedbackFormErrorCodes.FeedbackUploadFailed;
+                                            feedbackFormErrorCode = FeedbackFormErrorCodes.FileUploadFailed;
                                         }
                                     }
                                     else
                                     {
                                         _log.Info($"File to upload does not exist");
-                                        feedbackFormErrorCode = FeedbackFormErrorCodes.FeedbackFileCreationFailed;
+                                        feedbackFormErrorCode = FeedbackFormErrorCodes.FileToUploadNotFound;
                                     }
                                 }
                                 else
                                 {
                                     _log.Info($"no bucket attachment url");
-                                    feedbackFormErrorCode = FeedbackFormErrorCodes.FeedbackNoAttachmentUrl;
+                                    feedbackFormErrorCode = FeedbackFormErrorCodes.BackendErrorNoAttachmentUrl;
                                 }
                             }
                             else
@@ -232,7 +232,7 @@ namespace NativeCode
                 catch (Exception e)
                 {
                     _log.Info($"Failed to send feedback. Exception: '{e.Message}'");
-                    feedbackFormErrorCode = FeedbackFormErrorCodes.FeedbackNoSend;
+                    feedbackFormErrorCode = FeedbackFormErrorCodes.SendFailed;
                 }
             }
 
@@ -603,6 +603,21 @@ namespace NativeCode
 
         private string SystemUILogFileNameFullPath;
         Dictionary<FeedbackFormErrorCodes, string> feedbackFormErrorMessagesEnumToString;
+
+        public FeedbackFormService(int feedbackFormSendTimeoutInSeconds)
+        {
+            _feedbackFormSendTimeoutInSeconds = feedbackFormSendTimeoutInSeconds;
+            authClient = new AuthClient(new AuthClientConfig()
+            {
+                CustomProtocolScheme = "spacetop",
+                BackendConfig = Backend.BackendClient.GetBackendConfig()
+            });
+            // Each code answers with its own name, which is the value of the page's
+            // FeedbackFormErrorCodes enum.
+            feedbackFormErrorMessagesEnumToString = Enum.GetValues(typeof(FeedbackFormErrorCodes)).Cast<FeedbackFormErrorCodes>().ToDictionary(code => code, code => code.ToString());
+            // Program sets LogFilePath, and log4net.config writes the WinSystemUI log to it + ".log".
+            SystemUILogFileNameFullPath = log4net.GlobalContext.Properties["LogFilePath"] + ".log";
+        }
         
         public async Task<string> GetSpacetopVersion()
         {

@@ -8,7 +8,7 @@ using System;
 using System.Net.Http;
 using System.Runtime.InteropServices;
 using NativeServices;
-using Backend.SpaceOsAuthentication;
+using static Backend.SpaceOsAuthentication;
 using log4net;
 using Backend;
 using System.Diagnostics;

@@ -39,4 +39,11 @@ public class SpacetopUtils
         return version;
     }
 
+    public static string GetHostInfo()
+    {
+        // The processor architecture that the OS runs on, such as "X64" or "Arm64"; the update
+        // check sends it as the cpuType.
+        return System.Runtime.InteropServices.RuntimeInformation.OSArchitecture.ToString();
+    }
+
 }
