@@ -30,6 +30,7 @@ public partial class Container : Form
 
         _route = route;
         _baseSize = new Size(width, height);
+        UpdateFormSize();
         if (useBorder)
         {
             FormBorderStyle = FormBorderStyle.FixedSingle;
@@ -220,7 +221,7 @@ public class ContainerHandle : IContainerHandle
     {
         if (Container != null)
         {
-            var dpiScaling = Container.DeviceDpi / 96f; // 96 is the default DPI
+            var dpiScaling = Container.CreateGraphics().DpiX / 96f; // 96 is the default DPI
             var scaledWidth = (int)(width * dpiScaling);
             var scaledHeight = (int)(height * dpiScaling);
             Container.Size = new Size(scaledWidth, scaledHeight);
