@@ -25,19 +25,28 @@ sealed class WinSystemUIProcess : IDisposable
         var info = new ProcessStartInfo("mono", "WinSystemUI.exe " + string.Join(" ", args.Select(a => "\"" + a + "\"")))
         {
             WorkingDirectory = BinFolder,
-            UseShellExecute = false,
-            RedirectStandardOutput = true,
-            RedirectStandardError = true,
         };
         info.EnvironmentVariables["MONO_IOMAP"] = "all";
         info.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(home, "share");
         info.EnvironmentVariables["WEBVIEW2_ADDITIONAL_BROWSER_ARGUMENTS"] = "--remote-debugging-port=" + _port;
-        _process = new Process { StartInfo = info };
-        _process.OutputDataReceived += (_, e) => { lock (_output) _output.AppendLine(e.Data); };
-        _process.ErrorDataReceived += (_, e) => { lock (_output) _output.AppendLine(e.Data); };
-        _process.Start();
-        _process.BeginOutputReadLine();
-        _process.BeginErrorReadLine();
+        _process = StartCaptured(info, _output);
+    }
+
+    /// <summary>
+    /// Starts a process whose standard output and error are gathered into output.
+    /// </summary>
+    public static Process StartCaptured(ProcessStartInfo info, StringBuilder output)
+    {
+        info.UseShellExecute = false;
+        info.RedirectStandardOutput = true;
+        info.RedirectStandardError = true;
+        var process = new Process { StartInfo = info };
+        process.OutputDataReceived += (_, e) => { lock (output) output.AppendLine(e.Data); };
+        process.ErrorDataReceived += (_, e) => { lock (output) output.AppendLine(e.Data); };
+        process.Start();
+        process.BeginOutputReadLine();
+        process.BeginErrorReadLine();
+        return process;
     }
 
     public WinSystemUIProcess(params string[] args) : this(NewHome(), args)

@@ -41,6 +41,9 @@ public class WindowTests
             using var key = Registry.CurrentUser.CreateSubKey(@"Software\Melvodex\Spacetop");
             key.DeleteValue(name, false);
         }
+
+        // No host program runs: the registration fails, and only the log says so.
+        WinSystemUIProcess.WaitUntil(() => ui.Log.Contains("Failed to register native UI window."));
     }
 
     [Fact]
@@ -100,7 +103,7 @@ public class WindowTests
     }
 
     [Fact]
-    public void RestartDialogShowsTitleAndMessageAndClosesOnItsButton()
+    public void RestartDialogShowsTitleAndMessageAndItsButtonStartsTheHost()
     {
         using var ui = new WinSystemUIProcess("-dialogRestart", "-dialogRestartTitle", "Title", "-dialogRestartMessage", "Message");
         WinSystemUIProcess.WaitUntil(() => WinSystemUIProcess.XWindows().Contains("\"Restart Spacetop\""));
@@ -110,6 +113,12 @@ public class WindowTests
         var button = WinSystemUIProcess.Run("xdotool", "search --name \"Restart Spacetop\"").Trim();
         WinSystemUIProcess.Run("xdotool", $"mousemove --window {button} 10 10 click 1");
         Assert.True(ui.WaitForExit());
+
+        // The button started the host's stand-in, ..\..\..\Spacetop.exe from the working folder.
+        var started = "";
+        WinSystemUIProcess.WaitUntil(() => (started = WinSystemUIProcess.Run("pgrep", "-f \"[.][.]/[.][.]/[.][.]/Spacetop[.]exe\"").Trim()) != "");
+        foreach (var id in started.Split('\n'))
+            System.Diagnostics.Process.GetProcessById(int.Parse(id)).Kill();
     }
 
     [Fact]

@@ -62,7 +62,7 @@ namespace NativeCode
                     using var server = new NamedPipeServerStream(ArgsPipeName,
                                 PipeDirection.InOut,
                                 1,
-                                PipeTransmissionMode.Message,
+                                RuntimeInformation.IsOSPlatform(OSPlatform.Windows) ? PipeTransmissionMode.Message : PipeTransmissionMode.Byte,
                                 PipeOptions.Asynchronous);
                     
                     while(_shouldListenToMyself)

@@ -48,12 +48,16 @@ namespace NativeServices.Communication.Pipes
       try
       {
         await client.ConnectAsync(5000);
-        client.ReadMode = PipeTransmissionMode.Message;
+        if (PipeStreamExtensions.HasMessageMode)
+          client.ReadMode = PipeTransmissionMode.Message;
 
         client.Send(_formatter, request);
-        client.WaitForPipeDrain();
-        while (!client.IsMessageComplete)
-          await Task.Delay(100);
+        if (PipeStreamExtensions.HasMessageMode)
+        {
+          client.WaitForPipeDrain();
+          while (!client.IsMessageComplete)
+            await Task.Delay(100);
+        }
 
         var response = client.Receive<Response>(_formatter);
         client.Send(_formatter, "ack");

@@ -18,6 +18,7 @@ namespace NativeServices.Communication.Pipes
     private readonly IPipePayloadFormatter _formatter;
     private readonly IPayloadHandler _payloadHandle;
     private CancellationTokenSource? _cancellation;
+    private NamedPipeServerStream? _idleInstance;
     private static readonly ILog _logger = LogManager.GetLogger("WinSystemUI");
     #region Constructor & Destructor
     public PipeServer(string pipeName, IPipePayloadFormatter formatter, IPayloadHandler payloadHandler)
@@ -59,6 +60,10 @@ namespace NativeServices.Communication.Pipes
     private void InteralStart()
     {
       _cancellation = new CancellationTokenSource();
+      // Without message mode the pipe is a socket that closes with its last server instance,
+      // dropping a client that connects between two instances; an idle instance keeps it open.
+      if(!PipeStreamExtensions.HasMessageMode)
+        _idleInstance = new NamedPipeServerStream(PipeName, PipeDirection.InOut, 10, PipeStreamExtensions.TransmissionMode);
       _ = Task.Run(() => WaitForClient());
       State = IServer.ServerState.Started;
     }
@@ -81,6 +86,8 @@ namespace NativeServices.Communication.Pipes
     {
       _cancellation?.Cancel();
       _cancellation = null;
+      _idleInstance?.Dispose();
+      _idleInstance = null;
       State = IServer.ServerState.Stopped;
     }
     #endregion
@@ -109,7 +116,7 @@ namespace NativeServices.Communication.Pipes
           PipeName,
           PipeDirection.InOut,
           10,
-          PipeTransmissionMode.Message);
+          PipeStreamExtensions.TransmissionMode);
       try
       {
         if(_cancellation is null || _cancellation.IsCancellationRequested)
@@ -139,9 +146,12 @@ namespace NativeServices.Communication.Pipes
 
         // Send Response
         server.Send(_formatter, response);
-        server.WaitForPipeDrain();
-        while(!server.IsMessageComplete)
-          await Task.Delay(100);
+        if(PipeStreamExtensions.HasMessageMode)
+        {
+          server.WaitForPipeDrain();
+          while(!server.IsMessageComplete)
+            await Task.Delay(100);
+        }
 
         var acknowledgment = (string?)server.Receive(_formatter);
         // Check if the acknowledgment is valid if not throw an exception
