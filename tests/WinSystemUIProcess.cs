@@ -58,6 +58,7 @@ sealed class WinSystemUIProcess : IDisposable
     public string Home { get; }
     public string LocalLow => Path.Combine(Home, "LocalLow", "Melvodex", "Spacetop");
     public int Id => _process.Id;
+    public int ExitCode => _process.ExitCode;
 
     public string Output
     {
@@ -68,7 +69,10 @@ sealed class WinSystemUIProcess : IDisposable
     {
         get
         {
-            using var stream = new FileStream(Path.Combine(LocalLow, "WinSystemUI.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+            var log = Path.Combine(LocalLow, "WinSystemUI.log");
+            if (!File.Exists(log))
+                return "";
+            using var stream = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             return new StreamReader(stream).ReadToEnd();
         }
     }

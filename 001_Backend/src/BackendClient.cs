@@ -338,12 +338,13 @@ namespace Backend
 
 			if (!string.IsNullOrEmpty(proxyBypass))
 			{
-				// ProxyOverride entries are separated by semicolons. "localhost; *.corp ;" becomes
-				// ["localhost", "*.corp"].
+				// ProxyOverride entries are separated by semicolons and use * as a wildcard, while
+				// BypassList takes regular expressions. "localhost; *.corp ;" becomes
+				// ["localhost", ".*\.corp"].
 				var bypassList = proxyBypass
 					.Split(';')
 					.Where(s => !string.IsNullOrWhiteSpace(s))
-					.Select(s => s.Trim())
+					.Select(s => Regex.Escape(s.Trim()).Replace(@"\*", ".*"))
 					.ToArray();
 
 				if (bypassList.Length > 0)

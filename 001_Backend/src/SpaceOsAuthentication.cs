@@ -227,10 +227,13 @@ namespace Backend
                 
                 _log.Debug($"Generated login URL with challenge: {MaskSensitiveInfo(codeChallenge)}");
 
-                // Open the login page in the browser
+                // Open the login page in the browser. Mono's shell execute does not hand a URL to
+                // the system's handler, which is xdg-open off Windows, so there it is started itself.
+                bool isWindows = RuntimeInformation.IsOSPlatform(OSPlatform.Windows);
                 Process.Start(new ProcessStartInfo
                 {
-                    FileName = url,
+                    FileName = isWindows ? url : "xdg-open",
+                    Arguments = isWindows ? "" : url,
                     UseShellExecute = true // This is required to open URL in default browser
                 });
                 
