@@ -80,7 +80,7 @@ public class AuthRulesTests : IClassFixture<BackendStandIn>
     }
 
     [Fact]
-    public void RegistryProxySettingsRouteTheBackendClient()
+    public async Task RegistryProxySettingsRouteTheBackendClient()
     {
         var proxy = new TcpListener(IPAddress.Loopback, 0);
         proxy.Start();
@@ -100,8 +100,8 @@ public class AuthRulesTests : IClassFixture<BackendStandIn>
             probe.Get("http://build.corp/probe");
             probe.Get("http://downloads.service.example/probe");
             var accepted = proxy.AcceptTcpClientAsync();
-            Assert.True(accepted.Wait(10000), "No request reached the proxy");
-            using var connection = accepted.Result;
+            Assert.Same(accepted, await Task.WhenAny(accepted, Task.Delay(10000)));
+            using var connection = await accepted;
             Assert.Equal("GET http://downloads.service.example/probe HTTP/1.1", new StreamReader(connection.GetStream()).ReadLine());
         }
         finally

@@ -11,7 +11,7 @@ public class WindowTests
         using var ui = new WinSystemUIProcess("-route", "welcome", "-size", "900", "700");
         ui.WaitForPage("1 https://system-ui/index.html#/welcome");
         WinSystemUIProcess.WaitUntil(() => ui.Output.Contains("navigated to https://system-ui/index.html#/welcome: loaded"));
-        Assert.Contains(Title, WinSystemUIProcess.XWindows());
+        Assert.Matches(Title + @": \(\)  8\d\dx6\d\d\+", WinSystemUIProcess.XWindows());
 
         Assert.Equal("null", ui.Call(1, "LogService.LogInfo(\"ui\", \"ready\")"));
         Assert.Contains("[ui]: ready", ui.Log);
