@@ -26,8 +26,7 @@ public class AuthRulesTests : IClassFixture<BackendStandIn>
     {
         File.Delete(Opened);
         client.StartLogin();
-        WinSystemUIProcess.WaitUntil(() => File.Exists(Opened) && File.ReadAllText(Opened).EndsWith("\n"));
-        return File.ReadAllText(Opened).Trim();
+        return LoginTests.OpenedUrl(Opened);
     }
 
     [Fact]

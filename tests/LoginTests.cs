@@ -1,13 +1,9 @@
 using System.IO.Pipes;
 using System.Text.Json;
-using Backend;
 using Xunit;
-using static Backend.SpaceOsAuthentication;
 
 public class LoginTests : IClassFixture<BackendStandIn>
 {
-    private const string ClientId = "YOUR_CLIENT_ID";
-
     /// <summary>
     /// A browser that writes the URL that it was asked to open into a file beside it.
     /// </summary>
@@ -18,6 +14,15 @@ public class LoginTests : IClassFixture<BackendStandIn>
         WinSystemUIProcess.Run("chmod", "+x " + browser);
         Environment.SetEnvironmentVariable("BROWSER", browser);
         return browser + ".url";
+    }
+
+    /// <summary>
+    /// The URL that the browser was given, once it has written the whole line.
+    /// </summary>
+    internal static string OpenedUrl(string openedUrlFile)
+    {
+        WinSystemUIProcess.WaitUntil(() => File.Exists(openedUrlFile) && File.ReadAllText(openedUrlFile).EndsWith("\n"));
+        return File.ReadAllText(openedUrlFile).Trim();
     }
 
     /// <summary>
@@ -34,8 +39,7 @@ public class LoginTests : IClassFixture<BackendStandIn>
     internal static void LogIn(WinSystemUIProcess ui, string openedUrlFile)
     {
         ui.Call(1, "LoginService.StartLogin()");
-        WinSystemUIProcess.WaitUntil(() => File.Exists(openedUrlFile));
-        PassArguments(BackendStandIn.OpenLoginPage(File.ReadAllText(openedUrlFile).Trim()));
+        PassArguments(BackendStandIn.OpenLoginPage(OpenedUrl(openedUrlFile)));
         WinSystemUIProcess.WaitUntil(() => ui.Output.Contains("ExecuteScriptAsync: LoginCompleted("), explain: () => ui.Output);
     }
 
