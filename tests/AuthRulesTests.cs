@@ -5,7 +5,8 @@ using Microsoft.Win32;
 using Xunit;
 using static Backend.SpaceOsAuthentication;
 
-public class AuthRulesTests : IClassFixture<BackendStandIn>
+[Collection("Backend")]
+public class AuthRulesTests
 {
     private static readonly string Home = WinSystemUIProcess.NewHome();
     private static readonly string Opened = LoginTests.Browser(Home);

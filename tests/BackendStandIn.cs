@@ -4,8 +4,16 @@ using System.Net.Sockets;
 using Xunit;
 
 /// <summary>
+/// The test classes that use the backend stand-in share one, started and stopped once.
+/// </summary>
+[CollectionDefinition("Backend")]
+public class BackendCollection : ICollectionFixture<BackendStandIn>
+{
+}
+
+/// <summary>
 /// The HTTPS stand-in of the sign-in service and the backend API (stubs/backend/start.sh); it is
-/// started here unless it already answers, and then stopped with the tests that use it.
+/// started here unless it already answers, and then stopped after the tests that use it.
 /// </summary>
 public sealed class BackendStandIn : IDisposable
 {

@@ -3,7 +3,8 @@ using System.Text.Json;
 using NativeCode;
 using Xunit;
 
-public class FeedbackTests : IClassFixture<BackendStandIn>
+[Collection("Backend")]
+public class FeedbackTests
 {
     // A 1x1 PNG.
     private const string Png = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4z8AAAAMBAQDJ/pLvAAAAAElFTkSuQmCC";

@@ -2,7 +2,8 @@ using System.IO.Pipes;
 using System.Text.Json;
 using Xunit;
 
-public class LoginTests : IClassFixture<BackendStandIn>
+[Collection("Backend")]
+public class LoginTests
 {
     /// <summary>
     /// A browser that writes the URL that it was asked to open into a file beside it.

@@ -1,6 +1,7 @@
 using Xunit;
 
-public class UpdateTests : IClassFixture<BackendStandIn>
+[Collection("Backend")]
+public class UpdateTests
 {
     [Fact]
     public void UpdateCheckGivesTheDownloadPageForAnOlderHostOnlyWhenSignedIn()
