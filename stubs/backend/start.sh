@@ -2,7 +2,9 @@
 # Sets up and starts server.py, the HTTPS stand-in of the sign-in service and the backend API, on
 # 127.0.0.1:443. It changes this machine: the names below point at 127.0.0.1 in /etc/hosts, and a
 # local CA made here is added to Mono's trust store of the current user (cert-sync --user), so that
-# the server's certificate, which it issues for those names, is trusted.
+# the server's certificate, which it issues for those names, is trusted. Each CA gets a name of its
+# own: Mono's store files a CA under a hash of its name, so a new CA of an earlier one's name would be
+# dropped with it.
 # Usage: start.sh [server.py options]; its files, the kept folder among them, go to
 # $BACKEND_STANDIN_DIR (/tmp/backend-standin); stop it with kill "$(cat "$dir/server.pid")".
 set -euo pipefail
@@ -16,7 +18,7 @@ for name in $names; do
 done
 
 if [ ! -f "$dir/ca.crt" ]; then
-  openssl req -x509 -newkey rsa:2048 -nodes -days 30 -subj "/CN=WinSystemUI stand-in CA" \
+  openssl req -x509 -newkey rsa:2048 -nodes -days 30 -subj "/CN=WinSystemUI stand-in CA $(openssl rand -hex 4)" \
     -keyout "$dir/ca.key" -out "$dir/ca.crt" 2>/dev/null
 fi
 cert-sync --quiet --user "$dir/ca.crt"
