@@ -64,8 +64,8 @@ namespace NativeServices.Communication.Pipes
       // dropping a client that connects between two instances; an idle instance keeps it open.
       if(!PipeStreamExtensions.HasMessageMode)
         _idleInstance = new NamedPipeServerStream(PipeName, PipeDirection.InOut, 10, PipeStreamExtensions.TransmissionMode);
-      _ = Task.Run(() => WaitForClient());
       State = IServer.ServerState.Started;
+      _ = Task.Run(() => WaitForClient());
     }
 
     /// <summary>
