@@ -66,15 +66,18 @@ public class AuthRulesTests
     }
 
     [Theory]
-    [InlineData("api.cloud.service.example", "https://web.cloud.service.example/v1/login", true)]
-    [InlineData("api.elsewhere.org", "https://web.cloud.service.example/v1/login", false)]
-    [InlineData("api.cloud.service.example", "https://login.elsewhere.org/v1/login", false)]
-    [InlineData("api.cloud.service.example", "/v1/login", false)]
-    [InlineData("api.cloud.service.example", "", false)]
-    public void ConfigIsValidOnlyWithAllowedDomainsAndAllValues(string apiDomain, string loginPageUrl, bool valid)
+    [InlineData("api.cloud.service.example", "https://web.cloud.service.example/v1/login", "auth.cloud.service.example", true)]
+    [InlineData("api.elsewhere.org", "https://web.cloud.service.example/v1/login", "auth.cloud.service.example", false)]
+    [InlineData("api.cloud.notservice.example", "https://web.cloud.service.example/v1/login", "auth.cloud.service.example", false)]
+    [InlineData("api.cloud.service.example", "https://login.elsewhere.org/v1/login", "auth.cloud.service.example", false)]
+    [InlineData("api.cloud.service.example", "https://web.notservice.example/v1/login", "auth.cloud.service.example", false)]
+    [InlineData("api.cloud.service.example", "https://web.cloud.service.example/v1/login", "auth.elsewhere.org", false)]
+    [InlineData("api.cloud.service.example", "/v1/login", "auth.cloud.service.example", false)]
+    [InlineData("api.cloud.service.example", "", "auth.cloud.service.example", false)]
+    public void ConfigIsValidOnlyWithAllowedDomainsAndAllValues(string apiDomain, string loginPageUrl, string authDomain, bool valid)
     {
         var config = new BackendClient.BackendConfig("prod", "client", "auth.cloud.service.example", "https://web.cloud.service.example/v1/login", "api.cloud.service.example");
-        config.Patch(null, null, null, loginPageUrl, apiDomain);
+        config.Patch(null, null, authDomain, loginPageUrl, apiDomain);
         Assert.Equal("client", config.ClientId);
         Assert.Equal(valid, config.ValidateValues());
     }

@@ -95,14 +95,14 @@ namespace Backend
 
 			static private readonly string[] allowedDomains = new string[] { "vendor.example", "service.example", "demo.example" };
 			/// <summary>
-			/// Plain suffix match: "api.service.example" passes, but so does "myservice.example",
-			/// since no dot boundary is required.
+			/// An allowed domain or a name below it: "api.service.example" passes, but
+			/// "myservice.example" does not.
 			/// </summary>
 			static private bool validateDomain(string domain)
 			{
 				foreach (var allowedDomain in allowedDomains)
 				{
-					if (domain.EndsWith(allowedDomain))
+					if (domain == allowedDomain || domain.EndsWith("." + allowedDomain))
 					{
 						return true;
 					}
@@ -136,8 +136,11 @@ namespace Backend
 					return false;
 				}
 
-				// AuthServerDomain is only checked for being non-empty, never against
-				// allowedDomains.
+				if (!validateDomain(AuthServerDomain))
+				{
+					return false;
+				}
+
 				return !string.IsNullOrEmpty(EnvName) &&
 						!string.IsNullOrEmpty(ClientId) &&
 						!string.IsNullOrEmpty(AuthServerDomain) &&
@@ -149,7 +152,7 @@ namespace Backend
 		public static HttpClient BackendClientHttpClient
 		{
 			// Each read builds a new HttpClient; once a proxy handler exists, every client shares
-			// it.
+			// it, and without proxy settings they share the direct handler.
 			get { return CreateHttpClientWithSystemProxy(); }
 		}
 
@@ -362,6 +365,10 @@ namespace Backend
 		/// settings are not picked up in this process.
 		/// </summary>
 		private static HttpClientHandler _httpClientHandler = null;
+		/// <summary>
+		/// The handler of the clients built without proxy settings, shared like the proxy handler.
+		/// </summary>
+		private static readonly HttpClientHandler _directHttpClientHandler = new HttpClientHandler();
 			
 		private static HttpClient CreateHttpClientWithSystemProxy()
 		{
@@ -388,9 +395,9 @@ namespace Backend
 					return new HttpClient(_httpClientHandler);
 				}
 
-				// Without proxy settings nothing is cached, so the registry is read again on every
-				// call.
-				return new HttpClient();
+				// Without proxy settings no proxy handler is cached, so the registry is read again on
+				// every call.
+				return new HttpClient(_directHttpClientHandler);
 
 			}
 			catch (Exception ex)

@@ -306,7 +306,7 @@ namespace Backend
 
                 string requestBody =
                     "grant_type=authorization_code" +
-                    "&code=" + authCode +
+                    "&code=" + Uri.EscapeDataString(authCode) +
                     "&client_id=" + this.authClientConfig.BackendConfig.ClientId +
                     "&code_verifier=" + this.codeVerifier +
                     "&redirect_uri=" + this.authClientConfig.BackendConfig.LoginPageUrl;
@@ -345,8 +345,8 @@ namespace Backend
 
                 // Parse the response
                 var tokenResponse = System.Text.Json.JsonSerializer.Deserialize<TokenRefreshResponse>(responseBody);
-                // A refresh must return both a new access token and a new ID token. The refresh
-                // token may be absent; that case is handled below.
+                // A refresh must return a new access token. The refresh and ID tokens may be
+                // absent; those cases are handled below.
                 if (tokenResponse == null || tokenResponse.access_token == null || tokenResponse.id_token == null)
                 {
                     throw new System.Exception("Invalid refresh token response");
@@ -356,6 +356,12 @@ namespace Backend
                 if (string.IsNullOrEmpty(tokenResponse.refresh_token))
                 {
                     tokenResponse.refresh_token = oldTokens.RefreshToken;
+                }
+
+                // if the ID token is missing we keep the old one
+                if (string.IsNullOrEmpty(tokenResponse.id_token))
+                {
+                    tokenResponse.id_token = oldTokens.IdToken;
                 }
 
                 TokensStore tokens = new TokensStore
@@ -377,15 +383,16 @@ namespace Backend
                 try
                 {
                     // Create the request
-                    HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, uri);
+                    using HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, uri);
 
                     // Add the form data to the request body
                     request.Content = new StringContent(requestBody, Encoding.UTF8, "application/x-www-form-urlencoded");
 
                     // Send the request and get the response
-                    HttpResponseMessage response = await new HttpClient() {
+                    using HttpClient client = new HttpClient() {
                         Timeout = TimeSpan.FromSeconds(5)
-                    }.SendAsync(request);
+                    };
+                    using HttpResponseMessage response = await client.SendAsync(request);
                     
                     // Read and return the response content
                     string content = await response.Content.ReadAsStringAsync();
