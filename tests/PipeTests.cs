@@ -29,6 +29,14 @@ public class PipeTests
         Assert.False(empty.HasError);
         Assert.False(empty.HasPayload);
 
+        // A type from outside the pipe protocol is not built, and gets no answer.
+        using (var other = new NamedPipeClientStream(".", pipeName, PipeDirection.InOut))
+        {
+            other.Connect(5000);
+            new StreamWriter(other) { AutoFlush = true }.WriteLine("{\"$type\":\"System.Text.StringBuilder, mscorlib\"}");
+            Assert.Null(new StreamReader(other).ReadLine());
+        }
+
         server.Stop();
         await Assert.ThrowsAnyAsync<Exception>(() => client.SendToServer(new LoginIsOver()));
     }

@@ -16,8 +16,7 @@ namespace NativeServices.Communication.Pipes
         TypeNameHandling = TypeNameHandling.All,
         PreserveReferencesHandling = PreserveReferencesHandling.All
       };
-      if(typeBindings is not null)
-        _settings.SerializationBinder = new CustomSerializationBinder(typeBindings);
+      _settings.SerializationBinder = new CustomSerializationBinder(typeBindings ?? new Dictionary<string, Type>());
     }
 
     public void SerializeToStream(PipeStream stream, object payload)
@@ -64,7 +63,11 @@ namespace NativeServices.Communication.Pipes
         if(!string.IsNullOrEmpty(bind))
           return _typeBindings[bind];
 
-        return base.BindToType(assemblyName, typeName);
+        // Only the pipe protocol's own types are built from what the pipe names.
+        var type = base.BindToType(assemblyName, typeName);
+        if(type.Assembly != typeof(Response).Assembly || type.IsGenericType)
+          throw new JsonSerializationException($"Type {typeName} is not a pipe payload type");
+        return type;
       }
     }
   }

@@ -95,7 +95,9 @@ namespace NativeServices.Communication.Pipes
     #region Private methods
     private async void WaitForClient()
     {
-      while(_cancellation is not null && !_cancellation.Token.IsCancellationRequested)
+      // A loop stops only its own start: after Stop and Start, the old loop may still be unwinding.
+      var cancellation = _cancellation;
+      while(cancellation is not null && !cancellation.Token.IsCancellationRequested)
       {
         try
         {
@@ -104,7 +106,8 @@ namespace NativeServices.Communication.Pipes
         }
         catch
         {
-          InternalStop();
+          if(_cancellation == cancellation)
+            InternalStop();
           return;
         }
       }
@@ -204,7 +207,8 @@ namespace NativeServices.Communication.Pipes
       finally
       {
         server.Close();
-        State = IServer.ServerState.Closed;
+        if(State != IServer.ServerState.Stopped)
+          State = IServer.ServerState.Closed;
       }
     }
 
