@@ -39,10 +39,14 @@ public class LoginTests
 
     internal static void LogIn(WinSystemUIProcess ui, string openedUrlFile)
     {
+        var completed = LoginsCompleted(ui);
+        File.Delete(openedUrlFile);
         ui.Call(1, "LoginService.StartLogin()");
         PassArguments(BackendStandIn.OpenLoginPage(OpenedUrl(openedUrlFile)));
-        WinSystemUIProcess.WaitUntil(() => ui.Output.Contains("ExecuteScriptAsync: LoginCompleted("), explain: () => ui.Output);
+        WinSystemUIProcess.WaitUntil(() => LoginsCompleted(ui) > completed, explain: () => ui.Output);
     }
+
+    private static int LoginsCompleted(WinSystemUIProcess ui) => ui.Output.Split(new[] { "ExecuteScriptAsync: LoginCompleted(" }, StringSplitOptions.None).Length - 1;
 
     /// <summary>
     /// The welcome window, with a data folder of its own and a browser that writes the URL that it
@@ -79,6 +83,10 @@ public class LoginTests
         Assert.False(File.Exists(Path.Combine(home, "share", "Melvodex", "to-data.bin")));
         Assert.Equal("null", ui.Call(1, "LoginService.CheckIfLoggedIn()"));
         WinSystemUIProcess.WaitUntil(() => host.Output.Contains("CheckLoginRequest {\"IsLoggedIn\":false}"));
+
+        // A second login in the same window.
+        LogIn(ui, opened);
+        Assert.Equal("\"Test User\"", ui.Call(1, "LoginService.CheckIfLoggedIn()"));
     }
 
     [Fact]

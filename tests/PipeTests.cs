@@ -57,7 +57,10 @@ public class PipeTests
             return request;
         });
 
-        var response = await new CommunicationService(pipeName).SendAsync(new CheckLoginRequest { IsLoggedIn = true });
+        // Two services with the same extra bindings.
+        var bindings = new Dictionary<string, Type> { { "Spacetop.Core.Communication.Other", typeof(Response.ErrorResponse) } };
+        _ = new CommunicationService(pipeName, bindings);
+        var response = await new CommunicationService(pipeName, bindings).SendAsync(new CheckLoginRequest { IsLoggedIn = true });
 
         Assert.Equal("from host", response.GetPayload<string>());
         Assert.Contains("\"IsLoggedIn\":true", await host);

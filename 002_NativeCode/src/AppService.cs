@@ -91,7 +91,7 @@ namespace NativeCode
             var storageFolder = GetStorageFolder();
 
             // Any exception on one shortcut is only logged; that shortcut still yields an entry
-            // with whatever fields were set before the failure, possibly all empty strings.
+            // with whatever fields were set before the failure, unless its target was not read.
             var appShortcutsWithIcons = GetAllShortcutsPaths()
                 .Select((string path) =>
                 {
@@ -115,6 +115,10 @@ namespace NativeCode
                     catch (Exception e)
                     {
                         _log.Error("Error processing shortcut ", e);
+                        if (String.IsNullOrEmpty(shortcutTarget))
+                        {
+                            return null;
+                        }
                     }
 
                     return new AppShortcut
@@ -212,23 +216,21 @@ namespace NativeCode
 
             // Icons are cached by shortcut name, so two shortcuts with the same name share one
             // file and a changed icon is not re-extracted while the file exists.
-            var iconPath = Path.ChangeExtension(Path.Combine(iconsDirectory, shortcutName), ".png");
+            var iconPath = Path.Combine(iconsDirectory, shortcutName + ".png");
 
             if (File.Exists(iconPath))
             {
                 return iconPath;
             }
 
-            // The bitmap and icon are not disposed, so their GDI handles are held until
-            // finalization.
-            var icon = System.Drawing.Icon.ExtractAssociatedIcon(shortcutTarget);
+            using var icon = System.Drawing.Icon.ExtractAssociatedIcon(shortcutTarget);
 
             if (icon == null)
             {
                 return string.Empty;
             }
 
-            Bitmap bmp = icon.ToBitmap();
+            using Bitmap bmp = icon.ToBitmap();
             _log.Info("Saving icon to: " + iconPath);
             bmp.Save(iconPath, ImageFormat.Png);
 
@@ -346,8 +348,15 @@ namespace NativeCode
             // service is inactive, then restored.
             var initialActiveState = _isActive;
             _isActive = true;
-            var appShortcuts = GetAppShortcuts();
-            _isActive = initialActiveState;
+            IAppShortcut[] appShortcuts;
+            try
+            {
+                appShortcuts = GetAppShortcuts();
+            }
+            finally
+            {
+                _isActive = initialActiveState;
+            }
 
             var storageFolder = GetStorageFolder();
             var filePath = Path.Combine(storageFolder, "shortcuts.json");

@@ -26,14 +26,15 @@ public class CommunicationService
 
     public CommunicationService(string servicePipe, Dictionary<string, Type>? serviceBindings = null)
     {
+        var bindings = _defaultBindings;
         if (serviceBindings != null)
         {
-            // The bindings field is static, so extra bindings from one instance stay merged for
-            // every later instance; a duplicate key makes ToDictionary throw.
-            _defaultBindings = _defaultBindings.Concat(serviceBindings).ToDictionary(kvp => kvp.Key, kvp => kvp.Value);
+            // Extra bindings are merged into this instance's own copy; the static defaults stay
+            // as they are for every later instance.
+            bindings = _defaultBindings.Concat(serviceBindings).ToDictionary(kvp => kvp.Key, kvp => kvp.Value);
         }
 
-        _client = new PipeClient(servicePipe, new JsonPipePayloadFormatter(_defaultBindings));
+        _client = new PipeClient(servicePipe, new JsonPipePayloadFormatter(bindings));
     }
 
     /// <summary>

@@ -153,10 +153,13 @@ namespace NativeCode
                         // A timeout cancels the send through HttpClient.Timeout, which surfaces as
                         // an exception and is mapped to SendFailed by the general catch.
                         using var cts = new CancellationTokenSource(TimeSpan.FromSeconds(_feedbackFormSendTimeoutInSeconds));
-                        Backend.BackendClient.BackendClientHttpClient.Timeout = TimeSpan.FromSeconds(_feedbackFormSendTimeoutInSeconds);
+                        // Each read of BackendClientHttpClient builds a new client, so the timeout
+                        // is set on the one that sends, before it sends.
+                        var httpClient = Backend.BackendClient.BackendClientHttpClient;
+                        httpClient.Timeout = TimeSpan.FromSeconds(_feedbackFormSendTimeoutInSeconds);
                         // ResponseHeadersRead returns once the headers arrive, and the body is
                         // read separately just below.
-                        using var response = await Backend.BackendClient.BackendClientHttpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead);
+                        using var response = await httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead);
                         if (response.IsSuccessStatusCode)
                         {
                             _log.Info($"response.IsSuccessStatusCode");
@@ -224,9 +227,9 @@ namespace NativeCode
                         }
                     }
                 }
-                catch (System.Net.WebException wex)
+                catch (HttpRequestException wex)
                 {
-                    _log.Info($"Failed to send feedback. WebException: '{wex.Message}'");
+                    _log.Info($"Failed to send feedback. HttpRequestException: '{wex.Message}'");
                     feedbackFormErrorCode = FeedbackFormErrorCodes.NoInternetConnection;
                 }
                 catch (Exception e)
@@ -340,6 +343,7 @@ namespace NativeCode
                             string backupPath = SystemUILogFileNameFullPath + ".bak";
                             File.Copy(SystemUILogFileNameFullPath, backupPath, true);
                             archive.CreateEntryFromFile(backupPath, Path.GetFileName(SystemUILogFileNameFullPath));
+                            File.Delete(backupPath);
                         }
                         else
                         {
@@ -451,6 +455,7 @@ namespace NativeCode
         private bool CreateZipFromDirectory(string sourceDirectory, string destinationZipFilePath)
         {
             bool createZipRes = false;
+            string tempDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             try
             {
                 // ZipArchiveMode.Create needs a new file, so a zip left from an earlier run is
@@ -460,7 +465,6 @@ namespace NativeCode
                     File.Delete(destinationZipFilePath);
                 }
 
-                string tempDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
                 Directory.CreateDirectory(tempDir);
 
                 // The session is copied to a fresh GUID-named temp folder and zipped from there,
@@ -475,31 +479,35 @@ namespace NativeCode
                         {
                             string entryName = Path.GetRelativePath(tempDir, file);
                             zip.CreateEntryFromFile(file, entryName);
-                            // The result reflects only the last file attempted. A folder with no
-                            // files leaves it false, so ZipSessionFolder reports a zip failure
-                            // even though an empty archive was written.
-                            createZipRes = true;
                         }
                         catch (IOException e)
                         {
                             _log.Info($"Skipping file " + file + " due to an IO exception: " + e.Message);
-                            createZipRes = false;
                         }
                         catch (UnauthorizedAccessException e)
                         {
                             _log.Info($"Skipping file " + file + " due to an unauthorized access exception: " + e.Message);
-                            createZipRes = false;
                         }
                     }
                 }
 
-                Directory.Delete(tempDir, true);
+                // The archive is written, with the files that could be read; a folder with no
+                // files gives an empty archive.
+                createZipRes = true;
                 _log.Info($"Successfully created zip file: " + destinationZipFilePath);
             }
             catch (Exception e)
             {
                 _log.Info($"Error creating zip file: " + destinationZipFilePath + ". Exception: " + e.Message);
                 createZipRes = false;
+            }
+            finally
+            {
+                // The snapshot is removed whether or not the zip was made.
+                if (Directory.Exists(tempDir))
+                {
+                    Directory.Delete(tempDir, true);
+                }
             }
             return createZipRes;
         }
@@ -558,12 +566,13 @@ namespace NativeCode
         {
             try
             {
-                // This sets Timeout on the shared backend HttpClient, so every other user of that
-                // client is affected as well.
-                Backend.BackendClient.BackendClientHttpClient.Timeout = TimeSpan.FromSeconds(_feedbackFormSendTimeoutInSeconds);
+                // Each read of BackendClientHttpClient builds a new client, so the timeout is set
+                // on the one that probes, before it probes.
+                var httpClient = Backend.BackendClient.BackendClientHttpClient;
+                httpClient.Timeout = TimeSpan.FromSeconds(_feedbackFormSendTimeoutInSeconds);
                 // Blocks the calling thread until the probe request completes. Only a success
                 // status counts as connected, and any exception counts as not connected.
-                var response = Backend.BackendClient.BackendClientHttpClient.GetAsync("https://www.google.com").GetAwaiter().GetResult();
+                var response = httpClient.GetAsync("https://www.google.com").GetAwaiter().GetResult();
                 return response.IsSuccessStatusCode;
             }
             catch (HttpRequestException httpEx)
@@ -643,7 +652,8 @@ namespace NativeCode
                 string extension = "";
                 using (MemoryStream ms = new MemoryStream(imageBytes))
                 {
-                    var imageFormat = System.Drawing.Image.FromStream(ms).RawFormat;
+                    using var image = System.Drawing.Image.FromStream(ms);
+                    var imageFormat = image.RawFormat;
                     extension = imageFormat.ToString().ToLower() switch
                     {
                         "jpeg" => ".jpg",

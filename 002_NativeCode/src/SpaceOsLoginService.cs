@@ -53,6 +53,7 @@ namespace NativeCode
         public void CreatePipeServer()
         {
             _log.Debug("Creating pipe server");
+            _shouldListenToMyself = true;
 
             // start pipe server
             _ = Task.Run(async () =>
@@ -81,7 +82,7 @@ namespace NativeCode
 
                         _log.Debug($"Received argument: {message}");
                         // Cleared after the first message so the loop handles only one login
-                        // callback.
+                        // callback; the next CreatePipeServer sets it again.
                         _shouldListenToMyself = false;
             
                         _log.Debug($"Received argument: {message}");
@@ -176,16 +177,15 @@ namespace NativeCode
         {
             string applicationLocation = Environment.ProcessPath!;
 
-            RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\Classes\\" + CustomProtocolScheme);
+            using RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\Classes\\" + CustomProtocolScheme);
             key.SetValue("", appName, RegistryValueKind.String);
             key.SetValue("URL Protocol", "", RegistryValueKind.String);
 
-            key.CreateSubKey("Application").SetValue("ApplicationName", appName, RegistryValueKind.String);
+            using (RegistryKey application = key.CreateSubKey("Application"))
+                application.SetValue("ApplicationName", appName, RegistryValueKind.String);
 
-            key.CreateSubKey("shell")
-                .CreateSubKey("open")
-                .CreateSubKey("command")
-                .SetValue("", $"\"{applicationLocation}\" \"%1\"", RegistryValueKind.String);
+            using (RegistryKey command = key.CreateSubKey("shell\\open\\command"))
+                command.SetValue("", $"\"{applicationLocation}\" \"%1\"", RegistryValueKind.String);
         }
 
         /// <summary>
@@ -277,6 +277,10 @@ namespace NativeCode
                 catch
                 {
                     // This approach (by MainModule FileName) may throw exceptions; we can safely ignore those
+                }
+                finally
+                {
+                    process.Dispose();
                 }
             }
 

@@ -13,9 +13,9 @@ public class SpacetopUtils
 
     public static string GetVersion()
     {
-        // The relative pattern resolves against the process's current working directory, not the
-        // assembly location, so the result depends on how the process was started.
-        string filePath = "..\\..\\..\\Spacetop*.exe";
+        // The relative pattern resolves against the application base directory, so the result does
+        // not depend on the working directory that the process was started in.
+        string filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..\\..\\..\\Spacetop*.exe");
         string version = "Not Found";
         try
         {
