@@ -8,6 +8,8 @@ namespace WinSystemUI;
 [SupportedOSPlatform("windows")]
 public class DialogRestart : Form
 {
+    private static readonly log4net.ILog _log = log4net.LogManager.GetLogger("WinSystemUI");
+
     public DialogRestart(string title, string message)
     {
         var margin = 20;
@@ -50,9 +52,14 @@ public class DialogRestart : Form
                 {
                     Process.Start(files[0]);
                 }
+                else
+                {
+                    _log.Error("Failed to restart Spacetop: no " + pathPattern);
+                }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _log.Error("Failed to restart Spacetop", ex);
             }
             // The dialog closes whether or not a launch took place.
             Close();

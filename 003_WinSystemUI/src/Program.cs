@@ -244,7 +244,7 @@ public static class Program
             var arg = args[i];
             // Quotes are stripped only from the flag being matched, never from the values read
             // after it.
-            arg = arg.Replace("\"", " ");
+            arg = arg.Replace("\"", "");
             if (arg == "-route")
             {
                 if (i + 1 >= args.Length)

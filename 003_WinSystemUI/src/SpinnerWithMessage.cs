@@ -56,6 +56,8 @@ namespace WinSystemUI
             // seconds.
             spinnerTimer.Tick += SpinnerTimer_Tick;
             spinnerTimer.Start();
+            // The timer stops with the control.
+            this.Disposed += (sender, e) => spinnerTimer.Dispose();
 
             // Handle control resizing to center the spinner and message
             this.Resize += OnResize;
@@ -68,8 +70,10 @@ namespace WinSystemUI
             // Update the angle and redraw
             spinnerAngle = (spinnerAngle + 10) % 360;
             // A fresh bitmap is drawn at the new angle each tick instead of rotating the old
-            // image.
+            // image, which is then released.
+            var previousImage = spinnerPictureBox.Image;
             spinnerPictureBox.Image = CreateSpinnerImage(48, 48); // Dynamically create updated spinner
+            previousImage?.Dispose();
             spinnerPictureBox.Refresh();
         }
 
