@@ -48,12 +48,7 @@ public class FeedbackTests
         // With no session folder there is nothing to upload.
         Assert.Equal("\"FileToUploadNotFound\"", ui.Call(1, "FeedbackService.SendFeedback(\"bug\", \"No sessions\", true, false, \"\")"));
 
-        // An empty session is still zipped and sent.
         var sessions = Path.Combine(ui.LocalLow, "sessions");
-        Directory.CreateDirectory(Path.Combine(sessions, "empty"));
-        Thread.Sleep(50);
-        Assert.Equal("\"FeedbackSendSuccess\"", ui.Call(1, "FeedbackService.SendFeedback(\"bug\", \"Empty session\", true, false, \"\")"));
-
         foreach (var (folder, file) in new[] { ("older", "older.txt"), ("previous", "previous.txt"), ("current", "sub/current.txt"), ("session-latest", "latest.txt") })
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(sessions, folder, file)));

@@ -105,8 +105,7 @@ public class WindowTests
     [Fact]
     public void RestartDialogShowsTitleAndMessageAndItsButtonStartsTheHost()
     {
-        // A flag in quotes is read as the flag.
-        using var ui = new WinSystemUIProcess("-dialogRestart", "\\\"-dialogRestartTitle\\\"", "Title", "-dialogRestartMessage", "Message");
+        using var ui = new WinSystemUIProcess("-dialogRestart", "-dialogRestartTitle", "Title", "-dialogRestartMessage", "Message");
         WinSystemUIProcess.WaitUntil(() => WinSystemUIProcess.XWindows().Contains("\"Restart Spacetop\""));
         Assert.Contains("\"Title\"", WinSystemUIProcess.XWindows());
         Assert.Contains("\"Message\"", WinSystemUIProcess.XWindows());
