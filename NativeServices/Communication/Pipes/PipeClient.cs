@@ -32,7 +32,6 @@ namespace NativeServices.Communication.Pipes
 
     /// <summary>
     /// This method is used to send a request to the server and receive a response from it.
-    /// This method is used to send a request to the server and receive a response from it.
     /// If there is an error while sending the request or receiving the response, the method will return an error response.
     /// </summary>
     /// <typeparam name="TPayload">The type of the payload to be send.</typeparam>

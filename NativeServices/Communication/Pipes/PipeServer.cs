@@ -16,7 +16,7 @@ namespace NativeServices.Communication.Pipes
   {
     private readonly string _pipeName;
     private readonly IPipePayloadFormatter _formatter;
-    private readonly IPayloadHandler _payloadHandle;
+    private readonly IPayloadHandler _payloadHandler;
     private CancellationTokenSource? _cancellation;
     private NamedPipeServerStream? _idleInstance;
     private static readonly ILog _logger = LogManager.GetLogger("WinSystemUI");
@@ -25,7 +25,7 @@ namespace NativeServices.Communication.Pipes
     {
       _pipeName = pipeName;
       _formatter = formatter ?? new JsonPipePayloadFormatter();
-      _payloadHandle = payloadHandler ?? new PayloadHandle();
+      _payloadHandler = payloadHandler ?? new PayloadHandle();
       State = IServer.ServerState.Stopped;
     }
 
@@ -53,11 +53,11 @@ namespace NativeServices.Communication.Pipes
         _logger.Warn($"Server is already running");
         return;
       }
-      InteralStart();
+      InternalStart();
       _logger.Info($"Server Started");
     }
 
-    private void InteralStart()
+    private void InternalStart()
     {
       _cancellation = new CancellationTokenSource();
       // Without message mode the pipe is a socket that closes with its last server instance,
@@ -169,7 +169,7 @@ namespace NativeServices.Communication.Pipes
 
         // Wait for the client to disconnect
         using var linkedToken = CancellationTokenSource.CreateLinkedTokenSource(_cancellation.Token);
-        linkedToken.CancelAfter(1000); // wait for 1 second for the client to copnnect and disconnect
+        linkedToken.CancelAfter(1000); // wait for 1 second for the client to connect and disconnect
 
         server.Disconnect();
         while(server.IsConnected)
@@ -214,7 +214,7 @@ namespace NativeServices.Communication.Pipes
 
     private Response HandlePayload<T>(T payload)
     {
-      if(_payloadHandle.Handle(payload, out Payload response))
+      if(_payloadHandler.Handle(payload, out Payload response))
       {
         if(response is Payload.Error error)
         {
@@ -242,9 +242,7 @@ namespace NativeServices.Communication.Pipes
             .GetMethod("HandlePayload", BindingFlags.NonPublic | BindingFlags.Instance)
             .MakeGenericMethod(payload.GetType());
 
-        var parameters = new object[] { payload };
-
-        return (Response)method.Invoke(this, parameters);
+        return (Response)method.Invoke(this, new object[] { payload });
       }
       catch(Exception e)
       {

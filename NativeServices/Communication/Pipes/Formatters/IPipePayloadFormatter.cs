@@ -3,7 +3,7 @@ using System.IO.Pipes;
 namespace NativeServices.Communication.Pipes.Formatters
 {
   /// <summary>
-  ///  Interface to serialize/deserialize the contents of a stream. The Stream object will be Optained from PipeStream.
+  ///  Interface to serialize/deserialize the contents of a stream. The Stream object will be obtained from PipeStream.
   /// </summary>
   public interface IPipePayloadFormatter
   {
