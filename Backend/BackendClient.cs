@@ -25,7 +25,7 @@ namespace Backend
 		private static BackendConfig cachedConfig = null;
 		private static readonly object lockObj = new object();
 
-		private const string BackendConfigConfigKey = @"Software\Melvodex\Config\Backend";
+		private const string BackendConfigKeyPath = @"Software\Melvodex\Config\Backend";
 
 		private BackendClient()
 		{
@@ -422,9 +422,9 @@ namespace Backend
 		{
 			_log.Debug("Reading backend configuration from registry");
 			BackendConfig config = new BackendConfig(defaultConfig);
-			using (RegistryKey BackendConfigKey = Registry.CurrentUser.OpenSubKey(BackendConfigConfigKey))
+			using (RegistryKey backendConfigKey = Registry.CurrentUser.OpenSubKey(BackendConfigKeyPath))
 			{
-				if (BackendConfigKey == null)
+				if (backendConfigKey == null)
 				{
 					_log.Debug("No custom configuration found in registry, using default config");
 					return config;
@@ -432,11 +432,11 @@ namespace Backend
 
 				bool foundConfigInRegistry = false;
 
-				string envNameValue = BackendConfigKey.GetValue("EnvName") as string;
-				string clientIdValue = BackendConfigKey.GetValue("ClientId") as string;
-				string authServerDomainValue = BackendConfigKey.GetValue("AuthServerDomain") as string;
-				string loginPageUrlValue = BackendConfigKey.GetValue("LoginPageUrl") as string;
-				string backendApiDomainValue = BackendConfigKey.GetValue("BackendApiDomain") as string;
+				string envNameValue = backendConfigKey.GetValue("EnvName") as string;
+				string clientIdValue = backendConfigKey.GetValue("ClientId") as string;
+				string authServerDomainValue = backendConfigKey.GetValue("AuthServerDomain") as string;
+				string loginPageUrlValue = backendConfigKey.GetValue("LoginPageUrl") as string;
+				string backendApiDomainValue = backendConfigKey.GetValue("BackendApiDomain") as string;
 
 				_log.Debug($"Registry values - EnvName: {envNameValue}, ClientId: {MaskSensitiveInfo(clientIdValue ?? "null")}, AuthServerDomain: {authServerDomainValue}, LoginPageUrl: {loginPageUrlValue}, BackendApiDomain: {backendApiDomainValue}");
 

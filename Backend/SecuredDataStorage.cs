@@ -15,7 +15,7 @@ namespace Backend
 		/// Extra entropy for DPAPI; data must be read back with these same bytes or Unprotect
 		/// fails.
 		/// </summary>
-		static byte[] additionalKey = Encoding.UTF8.GetBytes("ENTROPY_PLACEHOLDER");
+		static byte[] entropy = Encoding.UTF8.GetBytes("ENTROPY_PLACEHOLDER");
 
 		/// <summary>
 		/// Used only for logging; it hides the user-profile segment and drive letter.
@@ -43,8 +43,6 @@ namespace Backend
 		/// </summary>
 		public static string DeletePrivateDataFile(string dirName, string fileName)
 		{
-			String ret = "";
-
 			String appData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
 			string folder = Path.Combine(appData, dirName);
 			string fileFullPath = Path.Combine(folder, fileName);
@@ -66,7 +64,7 @@ namespace Backend
 				_log.Warn("EXCEPTION: " + e.Message);
 				return e.Message;
 			}
-			return ret;
+			return "";
 		}
 
 		/// <summary>
@@ -79,10 +77,10 @@ namespace Backend
 
 			try
 			{
-				var ba = Encoding.UTF8.GetBytes(data);
+				var dataBytes = Encoding.UTF8.GetBytes(data);
 				_log.Debug("Data converted to bytes, encrypting");
 
-				byte[] secret = ProtectedData.Protect(ba, additionalKey, DataProtectionScope.CurrentUser);
+				byte[] secret = ProtectedData.Protect(dataBytes, entropy, DataProtectionScope.CurrentUser);
 
 				string appData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
 				_log.Debug("AppData path: " + MaskPath(appData));
@@ -120,19 +118,18 @@ namespace Backend
 			_log.Debug("Full file path: " + MaskPath(file));
 
 			string retStr;
-			byte[] btUnsecret;
+			byte[] decryptedBytes;
 
 			if (File.Exists(file))
 			{
 				try
 				{
 					_log.Debug("Reading encrypted data from file");
-					byte[] btb = File.ReadAllBytes(file);
+					byte[] encryptedBytes = File.ReadAllBytes(file);
 					_log.Debug("Decrypting data");
-					btUnsecret = ProtectedData.Unprotect(btb, additionalKey, DataProtectionScope.CurrentUser);
-					var decryptedData = Encoding.UTF8.GetString(btUnsecret);
+					decryptedBytes = ProtectedData.Unprotect(encryptedBytes, entropy, DataProtectionScope.CurrentUser);
 					_log.Info("Successfully read and decrypted data from " + MaskPath(file));
-					retStr = decryptedData;
+					retStr = Encoding.UTF8.GetString(decryptedBytes);
 				}
 				catch (Exception e)
 				{

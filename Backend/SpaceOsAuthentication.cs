@@ -463,10 +463,10 @@ namespace Backend
             /// <summary>
             /// Extract claims from the token.
             /// </summary>
-            private IEnumerable<Claim> getTokenClaims(string accessToken)
+            private IEnumerable<Claim> getTokenClaims(string token)
             {
                 var handler = new JsonWebTokenHandler();
-                var jsonToken = handler.ReadJsonWebToken(accessToken);
+                var jsonToken = handler.ReadJsonWebToken(token);
                 return jsonToken.Claims;
             }
 
@@ -578,8 +578,7 @@ namespace Backend
                     {
                         return null;
                     }
-                    string idToken = tokensStore.IdToken;
-                    return getUserProfileFromToken(idToken);
+                    return getUserProfileFromToken(tokensStore.IdToken);
                 }
                 catch (Exception) {
                     // We just return null quietly
