@@ -293,11 +293,11 @@ namespace NativeCode
                     new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8")));
 
             //get the shortcut object of current .lnk file.
-            var sc = (IWshShortcut)shell.CreateShortcut(lnkFilePath);
+            var shortcut = (IWshShortcut)shell.CreateShortcut(lnkFilePath);
 
             //get the target path of lnk file
-            target = sc.TargetPath;
-            arguments = sc.Arguments;
+            target = shortcut.TargetPath;
+            arguments = shortcut.Arguments;
 
             if (String.IsNullOrEmpty(target))
             {

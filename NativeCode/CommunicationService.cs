@@ -78,7 +78,6 @@ public class CommunicationService
     public async Task<Response> SendAsync<T>(T payload)
     {
         // Unlike Send, exceptions from the pipe client reach the caller here.
-        var response = await _client.SendToServer(payload);
-        return response;
+        return await _client.SendToServer(payload);
     }
 }

@@ -129,7 +129,7 @@ namespace NativeCode
                     // file name. The server is then expected to return an attachmentUrl that the
                     // zip is PUT to.
                     feedbackFormContent.numOfParts = 1;
-                    feedbackFormContent.attachmentFileName = AttachementFileNameConstString;
+                    feedbackFormContent.attachmentFileName = AttachmentFileName;
                 }
 
                 // Serialize the object to a JSON string
@@ -171,13 +171,13 @@ namespace NativeCode
                                 _log.Info($"hasAttachment - preparing url to upload the attachement");
                                 // The attachment URL comes from the same response body that
                                 // reported success for the feedback post.
-                                var attachemntResponse = JsonSerializer.Deserialize<FeedbackFormResponse>(responseContent);
-                                if (!String.IsNullOrEmpty(attachemntResponse.attachmentUrl))
+                                var attachmentResponse = JsonSerializer.Deserialize<FeedbackFormResponse>(responseContent);
+                                if (!String.IsNullOrEmpty(attachmentResponse.attachmentUrl))
                                 {
                                     _log.Info($"attachmentUrl is not null");
                                     // The upload goes to the URL exactly as the server returned
                                     // it, and only the raw zip bytes are attached.
-                                    HttpRequestMessage attachmentRequest = new HttpRequestMessage(HttpMethod.Put, attachemntResponse.attachmentUrl);
+                                    HttpRequestMessage attachmentRequest = new HttpRequestMessage(HttpMethod.Put, attachmentResponse.attachmentUrl);
                                     string fileToUpload = PrepareFileToUpload(attachedImagePath);
                                     _log.Info($"fileToUpload = " + fileToUpload);
                                     if (File.Exists(fileToUpload))
@@ -607,7 +607,7 @@ namespace NativeCode
         /// This name must match the file name declared in the feedback metadata for the uploaded
         /// part.
         /// </summary>
-        const string AttachementFileNameConstString = "spacetop_log.zip";
+        const string AttachmentFileName = "spacetop_log.zip";
         private static int _feedbackFormSendTimeoutInSeconds;
 
         private string SystemUILogFileNameFullPath;

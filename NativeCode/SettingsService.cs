@@ -19,7 +19,7 @@ namespace NativeCode
         /// </summary>
         public async Task<int> GetPlayerPrefInt(string keyName)
         {
-            // promise value and resolve eventuall,y executing the code now
+            // promise value and resolve eventually, executing the code now
             return await Task.Run(() => { 
 
                 int retVal = -1;
@@ -28,19 +28,19 @@ namespace NativeCode
                 {
                     string company = "Melvodex";
                     string product = "Spacetop";
-                    string usenetKeyName = $"Software\\{company}\\{product}";
+                    string playerPrefsKeyPath = $"Software\\{company}\\{product}";
 
-                    using (Microsoft.Win32.RegistryKey? melvodexUsenetNewsSubKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(usenetKeyName, true))
+                    using (Microsoft.Win32.RegistryKey? playerPrefsKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(playerPrefsKeyPath, true))
                     {
-                        if (melvodexUsenetNewsSubKey != null)
+                        if (playerPrefsKey != null)
                         {
-                            string[] valueNames = melvodexUsenetNewsSubKey.GetValueNames();
-                            foreach (string vn in valueNames)
+                            string[] valueNames = playerPrefsKey.GetValueNames();
+                            foreach (string valueName in valueNames)
                             {
-                                var value = melvodexUsenetNewsSubKey.GetValue(vn);
+                                var value = playerPrefsKey.GetValue(valueName);
                                 // Prefix match, so keyName "Onboard" also matches a value named
                                 // "OnboardingComplete".
-                                if (vn.StartsWith(keyName))
+                                if (valueName.StartsWith(keyName))
                                 {
                                     retVal = (int)value;
                                 }
@@ -73,19 +73,18 @@ namespace NativeCode
                 {
                     string company = "Melvodex";
                     string product = "Spacetop";
-                    string usenetKeyName = $"Software\\{company}\\{product}";
+                    string playerPrefsKeyPath = $"Software\\{company}\\{product}";
 
-                    using (Microsoft.Win32.RegistryKey? melvodexUsenetNewsSubKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(usenetKeyName, true))
+                    using (Microsoft.Win32.RegistryKey? playerPrefsKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(playerPrefsKeyPath, true))
                     {
-                        if (melvodexUsenetNewsSubKey != null)
+                        if (playerPrefsKey != null)
                         {
-                            string[] valueNames = melvodexUsenetNewsSubKey.GetValueNames();
-                            foreach (string vn in valueNames)
+                            string[] valueNames = playerPrefsKey.GetValueNames();
+                            foreach (string valueName in valueNames)
                             {
-                                var value = melvodexUsenetNewsSubKey.GetValue(vn);
-                                if (vn.StartsWith(keyName))
+                                if (valueName.StartsWith(keyName))
                                 {
-                                    melvodexUsenetNewsSubKey.SetValue(vn, keyValue, Microsoft.Win32.RegistryValueKind.DWord);
+                                    playerPrefsKey.SetValue(valueName, keyValue, Microsoft.Win32.RegistryValueKind.DWord);
                                     retVal = true;
                                 }
                             }

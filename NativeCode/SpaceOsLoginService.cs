@@ -26,7 +26,7 @@ namespace NativeCode
         public const string ArgsPipeName = "WinFormsLoginApp";
         public const string customProtocolScheme = "spacetop";
 
-        readonly SpaceOsJsCaller jSCaller;
+        readonly SpaceOsJsCaller jsCaller;
         readonly AuthClient authClient;
 
         bool _shouldListenToMyself = true;
@@ -41,7 +41,7 @@ namespace NativeCode
                 BackendConfig = BackendClient.GetBackendConfig()
             });
 
-            jSCaller = new SpaceOsJsCaller(executeScriptAsyncMethod, uiContext);
+            jsCaller = new SpaceOsJsCaller(executeScriptAsyncMethod, uiContext);
             RegisterApplication(customProtocolScheme, "Spacetop");
        
         }
@@ -90,17 +90,17 @@ namespace NativeCode
             
                         if (deserializedArgs.Length > 0)
                         {
-                            AuthUserProfile user_profile = await authClient.ProcessLoginCallback(deserializedArgs[0]);
+                            AuthUserProfile userProfile = await authClient.ProcessLoginCallback(deserializedArgs[0]);
                             // A null profile ends the loop without notifying the service or the
                             // page.
-                            if (user_profile == null)
+                            if (userProfile == null)
                                 break;
                             _log.Debug($"Calling JS function LoginCompleted");
                  
                             
                             // The name is JSON-serialized so quotes in it cannot break the
                             // generated script.
-                            await jSCaller.CallJSAsync("LoginCompleted(" + System.Text.Json.JsonSerializer.Serialize(user_profile.Name) + ")");
+                            await jsCaller.CallJSAsync("LoginCompleted(" + System.Text.Json.JsonSerializer.Serialize(userProfile.Name) + ")");
                             _client.Send(new NativeServices.Communication.LoginIsOver() { IsLoginSuccessful = true });
 
                         }
@@ -230,9 +230,9 @@ namespace NativeCode
         {
             if (await IsValidAccessToken())
             {
-                AuthUserProfile user_profile = authClient.GetUserProfile();
-                if (user_profile != null)
-                    return user_profile.Name;
+                AuthUserProfile userProfile = authClient.GetUserProfile();
+                if (userProfile != null)
+                    return userProfile.Name;
             }
 
             _log.Debug("User is not logged in");

@@ -37,10 +37,10 @@ namespace NativeCode
                 if (_isInitialized)
                     return;
 
-                var success = await _client.SendAsync(new NativeServices.Communication.RegisterNativeAppRequest() { ProcessId = _processId, AppName = APP_NAME });
-                _isInitialized = !success.HasError;
+                var response = await _client.SendAsync(new NativeServices.Communication.RegisterNativeAppRequest() { ProcessId = _processId, AppName = APP_NAME });
+                _isInitialized = !response.HasError;
                 if (!_isInitialized)
-                    throw new System.Exception(success.GetErrorMessage());
+                    throw new System.Exception(response.GetErrorMessage());
             }
             catch (System.Exception ex)
             {

@@ -27,11 +27,11 @@ namespace NativeCode
             try
             {
                 // Only JSON reader errors are caught; other exceptions propagate to the caller.
-                UpdateInfo upInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<UpdateInfo>(res);
-                if (upInfo != null)
+                UpdateInfo updateInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<UpdateInfo>(res);
+                if (updateInfo != null)
                 {
-                    if (upInfo.NeedUpdate == true)
-                        return upInfo.DownloadPageUrl;
+                    if (updateInfo.NeedUpdate == true)
+                        return updateInfo.DownloadPageUrl;
                     else
                         return "No updates available";
                 }
