@@ -363,9 +363,7 @@ public static class Program
     {
         try
         {
-            // Must match the server pipe name used by the running instance.
-            var pipeName = "WinFormsLoginApp";
-            using var clientPipe = new NamedPipeClientStream(".", pipeName, PipeDirection.Out);
+            using var clientPipe = new NamedPipeClientStream(".", SpaceOsLoginService.ArgsPipeName, PipeDirection.Out);
             // Waits up to 10 seconds for the first instance to accept the connection.
             clientPipe.Connect(10000); // Timeout in ms
             using (var writer = new StreamWriter(clientPipe))
