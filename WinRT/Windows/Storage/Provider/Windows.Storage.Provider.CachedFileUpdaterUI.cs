@@ -105,8 +105,8 @@ namespace Windows.Storage.Provider
         }
 
         /// <summary>
-        /// Uses the second interface, so on a system without it the lazy lookup on line 55 fails on
-        /// this first call.
+        /// Uses the second interface, so on a system without it the lazy lookup of
+        /// ICachedFileUpdaterUI2 fails on this first call.
         /// </summary>
         public global::Windows.Storage.Provider.FileUpdateRequestDeferral GetDeferral()
         {

@@ -4,7 +4,7 @@ namespace Windows.Storage.Provider
 {
     /// <summary>
     /// Static projection of a runtime class that exposes only static members; every call goes
-    /// through the activation factory created on line 28.
+    /// through the activation factory, _factory.
     /// </summary>
     [global::WinRT.WindowsRuntimeType("Windows.Foundation.UniversalApiContract")]
     [global::System.Runtime.Versioning.SupportedOSPlatform("Windows10.0.10240.0")]
